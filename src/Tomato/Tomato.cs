@@ -1,0 +1,11 @@
+using System;
+
+namespace Tomato.Exceptions
+{
+    public class NotFoundComponentException : Exception
+    {
+        public NotFoundComponentException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -42,15 +42,22 @@ namespace UICommon._3dpControl
 
 namespace UICommon._3dpControl.ControlTransition
 {
-    public class SelectableSkinSuite(Selectable selectable) : SkinSuiteBase
+    public class SelectableSkinSuite : SkinSuiteBase
     {
+        readonly Selectable _selectable;
+
+        public SelectableSkinSuite(Selectable selectable)
+        {
+            _selectable = selectable;
+        }
+
         public string Highlight { get; set; }
         public string Pressed { get; set; }
         public string Disable { get; set; }
 
         protected override void OnApply(GameObject target)
         {
-            selectable.spriteState = new SpriteState
+            _selectable.spriteState = new SpriteState
             {
                 highlightedSprite = LoadSprite(Highlight),
                 pressedSprite = LoadSprite(Pressed),

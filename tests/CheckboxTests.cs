@@ -29,7 +29,7 @@ public class CheckboxTests
         Assert.Same(root.transform.Find("Background/CheckmarkGary").GetComponent<UnityImage.UnityImage>(), control.ImageCheckmarkGray);
         Assert.Same(root.GetComponent<UnityToggle.UnityToggle>(), control.UnityToggle);
         Assert.Same(checkbox, control.UnityToggle.ControlSelectable);
-        Assert.Equal(new[] { checkbox.Text.color, checkbox.Text.color }, new[] { colours.HightLightColor, colours.PressColor });
+        Assert.All(new[] { colours.NormalColor, colours.HightLightColor, colours.PressColor }, c => Assert.Equal(checkbox.Text.color, c));
         Assert.NotSame(root, ((Control)Factory.Create()).gameObject);
 
         Assert.Equal("CheckboxControl", SpriteName(root, "Background"));

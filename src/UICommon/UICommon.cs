@@ -31,9 +31,9 @@ namespace UICommon._3dpControl
         public static T AddComponentAndInitialize<T>(this GameObject gameObject) where T : Component, new()
         {
             var component = gameObject.AddComponent<T>();
-            if (DependencyInjection.Container.TryResolveKeyed(typeof(T), typeof(SkinSuiteBase), out var skinSuite))
+            if (DependencyInjection.Container.TryResolveKeyed(typeof(T), out SkinSuiteBase skinSuite))
             {
-                ((SkinSuiteBase)skinSuite).Apply(gameObject);
+                skinSuite.Apply(gameObject);
             }
             return component;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Autofac;
 using Common;
 using Common._3dpControl;
@@ -6,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 var info = DependencyInjection.Container.ResolveKeyed<IControlInfo>("CheckboxControlInfo");
-var catalog = (ControlCatalogAttribute)Attribute.GetCustomAttribute(info.GetType(), typeof(ControlCatalogAttribute));
+var catalog = info.GetType().GetCustomAttribute<ControlCatalogAttribute>();
 Console.WriteLine($"{info.ControlName} ({info.Type}): {catalog.Type}/{catalog.controlType}, thumbnail {info.ThumbnailTexture?.name}");
 
 var control = (Component)DependencyInjection.Container.ResolveKeyed<IControlFactory>(info.Type).Create();
